@@ -1,0 +1,5 @@
+using UnityEngine;
+
+// Held by ChangeGear only; the scripts call nothing on it.
+public class Drivetrain : MonoBehaviour {
+}

@@ -1,0 +1,6 @@
+public enum GameState
+{
+	COUNTDOWN,	// the level is in play
+	GAMEOVER,
+	LEVELUP
+}

@@ -1,0 +1,4 @@
+// Named by GameData; the scripts read no value of it.
+public enum LevelState
+{
+}

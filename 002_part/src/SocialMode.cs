@@ -1,0 +1,5 @@
+public enum SocialMode
+{
+	Hard,
+	LevelUp
+}

@@ -1,0 +1,5 @@
+public enum WarnType
+{
+	NextPark,
+	ParkingError
+}
