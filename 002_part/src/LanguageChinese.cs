@@ -7,12 +7,11 @@ public class LanguageChinese : LanguageBase
             case SocialMode.Hard:
                 return "《停车大师3D:巴士版》关卡 " + (GameConfig.nLevel + 1) + " 过不去了，朋友们来帮帮忙吧。";
             case SocialMode.LevelUp:
-                // The three-star branch adds the level number and the word for seconds; the other
-                // branch gives the time with no unit.
+                // Both branches give the level number and the time in seconds.
                 if (LevelUpLayer.instance._StarNum == 3)
                     return "《停车大师3D:巴士版》关卡" + (GameConfig.nLevel + 1) + "，我只花了" + CountDown.instance.getUsedTime() + "秒就拿到了的三星评分。";
                 else
-                    return "《停车大师3D:巴士版》，我只花了" + CountDown.instance.getUsedTime() + "就过了第" + (GameConfig.nLevel + 1) + "关。";
+                    return "《停车大师3D:巴士版》，我只花了" + CountDown.instance.getUsedTime() + "秒就过了第" + (GameConfig.nLevel + 1) + "关。";
             default:
                 return "《停车大师3D:巴士版》最真实的3D巴士停车模拟游戏。享受不一样的驾车乐趣，挑战驾驶技术的极限！好像很厉害的样子，赶快来试试吧！";
         }

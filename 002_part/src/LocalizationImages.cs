@@ -45,8 +45,7 @@ public class LocalizationImages : MonoBehaviour {
 		if (!sprite)
 			return;
 
-		// Names with no language suffix become empty after adjustName, so the sprite name ends up
-		// just "_CN".
+		// A name with no language suffix is kept whole, so "Foo" becomes "Foo_CN".
 		string fullnameSp = sprite.spriteName;
 		//名字
 		string nameSp = adjustName(fullnameSp);
@@ -126,10 +125,9 @@ public class LocalizationImages : MonoBehaviour {
 	/// <returns></returns>
 	private string adjustName(string fullname)
 	{
-		string name = string.Empty;
+		string name = fullname;
 
-		// Only these three casings are cut; any other casing counts as no suffix and gives an
-		// empty string.
+		// Only these three casings are cut; any other casing counts as no suffix and is kept.
 		if (fullname.EndsWith("_CN") || fullname.EndsWith("_cn") || fullname.EndsWith("_Cn"))
 		{
 			name = fullname.Substring(0, fullname.Length - 3);
