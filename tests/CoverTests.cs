@@ -1,0 +1,130 @@
+using UnityEngine;
+using Xunit;
+
+public class CoverTests : SceneTest
+{
+	static OptionsButtonStateClick StateButton(string name)
+	{
+		OptionsButtonStateClick button = Make<OptionsButtonStateClick>(name);
+		button.nImage = button.gameObject.AddComponent<UISprite>();
+		button.nState = new GameObject(name + "State").AddComponent<UISprite>();
+		button.IMAGE_ON = name + "On";
+		button.IMAGE_OFF = name + "Off";
+		button.gameObject.SetActive(true);
+		return button;
+	}
+
+	[Fact]
+	public void OptionsPanel_TogglesAreSavedAndOkClosesIt()
+	{
+		MusicControl music = new GameObject().AddComponent<MusicControl>();
+		OptionsLayer layer = new GameObject("OptionsLayer").AddComponent<OptionsLayer>();
+		UIImageButton play = Make<UIImageButton>("ButtonPlay");
+		BoxCollider collider = play.gameObject.AddComponent<BoxCollider>();
+		collider.size = new Vector3(200, 80, 1);
+		play.gameObject.SetActive(true);
+		CoverButtons cover = new GameObject("CoverButtons").AddComponent<CoverButtons>();
+		cover._Buttons = new[] { play };
+		cover.setCoverUIEnable(false);
+		OptionsButtons options = Make<OptionsButtons>("OptionsButtons");
+		options._OptionsButtonStateClick_Music = StateButton("Music");
+		options._OptionsButtonStateClick_Sound = StateButton("Sound");
+		options._OptionsButtonStateClick_Gyro = StateButton("Gyro");
+		options._ImageButton_OK = new GameObject("OK");
+		options._ImageButton_OK.AddComponent<OptionsButtonClick>();
+		options._ImageButton_Empty = new GameObject("Empty");
+		options.gameObject.SetActive(true);
+
+		options.gameObject.SendMessage("Start");
+		Assert.Equal("menu", music.GetComponent<AudioSource>().clip.name);
+		Assert.True(music.GetComponent<AudioSource>().isPlaying);
+		Assert.Equal("MusicOn", options._OptionsButtonStateClick_Music.nImage.spriteName);
+
+		options._OptionsButtonStateClick_Music.gameObject.SendMessage("OnClick");
+		options._OptionsButtonStateClick_Sound.gameObject.SendMessage("OnClick");
+		options._OptionsButtonStateClick_Gyro.gameObject.SendMessage("OnClick");
+		Assert.False(music.GetComponent<AudioSource>().isPlaying);
+		Assert.Equal("Off_CN", options._OptionsButtonStateClick_Music.nState.spriteName);
+		Assert.Equal(0f, GameConfig.nSoundVolume);
+		Assert.True(GameConfig.nGyro);
+		Assert.Equal("GyroOn", options._OptionsButtonStateClick_Gyro.nImage.spriteName);
+		GameSave.instance.loadGameData();
+		Assert.False(GameSave.instance.music);
+		Assert.False(GameSave.instance.sound);
+		Assert.True(GameSave.instance.isGyro);
+
+		Assert.Equal(0f, collider.size.x);
+		options._ImageButton_OK.SendMessage("OnClick");
+		Assert.False(layer.gameObject.activeSelf);
+		Assert.Equal(200f, collider.size.x);
+	}
+
+	[Fact]
+	public void MusicControl_PlaysPausesResumesAndStops()
+	{
+		MusicControl music = new GameObject().AddComponent<MusicControl>();
+		AudioSource source = music.GetComponent<AudioSource>();
+		music.PlayMusic(MusicEnum.Game);
+		Assert.Equal("game", source.clip.name);
+		Assert.True(source.isPlaying && source.loop);
+		music.PauseMusic();
+		Assert.False(source.isPlaying);
+		music.ResumeMusic();
+		Assert.True(source.isPlaying);
+		music.StopMusic();
+		Assert.False(source.isPlaying);
+	}
+
+	[Fact]
+	public void MusicControl_ResumeWithNoTrackPlaysNothing()
+	{
+		MusicControl music = new GameObject().AddComponent<MusicControl>();
+		music.ResumeMusic();
+		Assert.False(music.GetComponent<AudioSource>().isPlaying);
+		music.PlayMusic(MusicEnum.Menu);
+		music.StopMusic();
+		music.ResumeMusic();
+		Assert.False(music.GetComponent<AudioSource>().isPlaying);
+	}
+
+	[Fact]
+	public void SoundControl_LoadsAndPlaysEachSound()
+	{
+		string[] files = { "Button", "CountDown", "LevelUp", "LevelUp_Time", "LevelUp_Star", "GameFail", "PopUp", "Teach", "CarEngine", "Crash" };
+		for (int i = 0; i < (int)SoundEnum.Length; i++)
+		{
+			SoundControl.instance.PlaySound((SoundEnum)i);
+			Assert.Equal(files[i], NGUITools.audioSource.clip.name);
+			Assert.True(NGUITools.audioSource.isPlaying);
+		}
+	}
+
+	[Fact]
+	public void SoundControl_PlaysNothingWhileSoundIsOff()
+	{
+		SoundControl.instance.PlaySound(SoundEnum.Button);
+		NGUITools.audioSource.Stop();
+		GameSave.instance.sound = false;
+		SoundControl.instance.PlaySound(SoundEnum.Crash);
+		Assert.False(NGUITools.audioSource.isPlaying);
+		Assert.Equal("Button", NGUITools.audioSource.clip.name);
+	}
+
+	[Fact]
+	public void ButtonDebug_CleaningCacheEmptiesTheSave()
+	{
+		GameObject debug = new GameObject("Debug");
+		debug.AddComponent<Button_Debug>();
+		Screen.width = 800;
+		Screen.height = 480;
+		GameSave.instance.music = false;
+		GUI.click = new Vector2(100, 50);
+		debug.SendMessage("OnGUI");
+		Assert.False(GameSave.instance.music);
+		GUI.click = new Vector2(400, 50);
+		debug.SendMessage("OnGUI");
+		GUI.click = null;
+		Assert.True(GameSave.instance.music);
+		Assert.Equal(-1, PlayerPrefs.GetInt("nMusic", -1));
+	}
+}
