@@ -3,38 +3,12 @@ using Xunit;
 
 public class CoverTests : SceneTest
 {
-	static OptionsButtonStateClick StateButton(string name)
-	{
-		OptionsButtonStateClick button = Make<OptionsButtonStateClick>(name);
-		button.nImage = button.gameObject.AddComponent<UISprite>();
-		button.nState = new GameObject(name + "State").AddComponent<UISprite>();
-		button.IMAGE_ON = name + "On";
-		button.IMAGE_OFF = name + "Off";
-		button.gameObject.SetActive(true);
-		return button;
-	}
-
 	[Fact]
 	public void OptionsPanel_TogglesAreSavedAndOkClosesIt()
 	{
 		MusicControl music = new GameObject().AddComponent<MusicControl>();
-		OptionsLayer layer = new GameObject("OptionsLayer").AddComponent<OptionsLayer>();
-		UIImageButton play = Make<UIImageButton>("ButtonPlay");
-		BoxCollider collider = play.gameObject.AddComponent<BoxCollider>();
-		collider.size = new Vector3(200, 80, 1);
-		play.gameObject.SetActive(true);
-		CoverButtons cover = new GameObject("CoverButtons").AddComponent<CoverButtons>();
-		cover._Buttons = new[] { play };
-		cover.setCoverUIEnable(false);
-		OptionsButtons options = Make<OptionsButtons>("OptionsButtons");
-		options._OptionsButtonStateClick_Music = StateButton("Music");
-		options._OptionsButtonStateClick_Sound = StateButton("Sound");
-		options._OptionsButtonStateClick_Gyro = StateButton("Gyro");
-		options._ImageButton_OK = new GameObject("OK");
-		options._ImageButton_OK.AddComponent<OptionsButtonClick>();
-		options._ImageButton_Empty = new GameObject("Empty");
-		options.gameObject.SetActive(true);
-
+		OptionsButtons options = Scenes.Cover();
+		BoxCollider collider = CoverButtons.instance._Buttons[0].GetComponent<BoxCollider>();
 		options.gameObject.SendMessage("Start");
 		Assert.Equal("menu", music.GetComponent<AudioSource>().clip.name);
 		Assert.True(music.GetComponent<AudioSource>().isPlaying);
@@ -55,7 +29,7 @@ public class CoverTests : SceneTest
 
 		Assert.Equal(0f, collider.size.x);
 		options._ImageButton_OK.SendMessage("OnClick");
-		Assert.False(layer.gameObject.activeSelf);
+		Assert.False(OptionsLayer.instance.gameObject.activeSelf);
 		Assert.Equal(200f, collider.size.x);
 	}
 

@@ -73,7 +73,7 @@ public class GameTests : SceneTest
 		GameObject[] outCar = { new GameObject("Out1"), new GameObject("Out2") };
 		inCar[1].SetActive(false);
 		outCar[1].SetActive(false);
-		PopUpTeach teach = Make<PopUpTeach>("PopUpTeach");
+		PopUpTeach teach = Scenes.Make<PopUpTeach>("PopUpTeach");
 		teach._InCar = inCar;
 		teach._OutCar = outCar;
 		teach.gameObject.SetActive(true);
@@ -92,7 +92,7 @@ public class GameTests : SceneTest
 	[Fact]
 	public void GameOverPanel_RetryReloadsAndMenuGoesToTheCover()
 	{
-		GameOverButtons panel = Make<GameOverButtons>("GameOver");
+		GameOverButtons panel = Scenes.Make<GameOverButtons>("GameOver");
 		panel._ImageButton_Retry = new GameObject("Retry");
 		panel._ImageButton_Retry.AddComponent<GameOverButtonClick>();
 		panel._ImageButton_Menu = new GameObject("Menu");
@@ -108,7 +108,7 @@ public class GameTests : SceneTest
 	[Fact]
 	public void LevelUpPanel_NextPlaysTheNextLevelAndMenuGoesToTheCover()
 	{
-		LevelUpButtons panel = Make<LevelUpButtons>("LevelUp");
+		LevelUpButtons panel = Scenes.Make<LevelUpButtons>("LevelUp");
 		panel._ImageButton_Next = new GameObject("Next");
 		panel._ImageButton_Next.AddComponent<LevelUpButtonClick>();
 		panel._ImageButton_Menu = new GameObject("Menu");
@@ -138,7 +138,7 @@ public class GameTests : SceneTest
 		MusicControl music = new GameObject().AddComponent<MusicControl>();
 		AudioSource source = music.GetComponent<AudioSource>();
 		music.PlayMusic(MusicEnum.Game);
-		PauseButtons panel = Make<PauseButtons>("Pause");
+		PauseButtons panel = Scenes.Make<PauseButtons>("Pause");
 		panel._ImageButton_Resume = new GameObject("Resume");
 		panel._ImageButton_Resume.AddComponent<PauseButtonClick>();
 		panel._PauseButtonStateClick_Music = StateButton("Music");
@@ -185,7 +185,7 @@ public class GameTests : SceneTest
 	public void ObjControl_RevealsItsObjectsOnEnter()
 	{
 		GameObject[] signs = { new GameObject("Sign1"), new GameObject("Sign2") };
-		ObjControl control = Make<ObjControl>("Trigger");
+		ObjControl control = Scenes.Make<ObjControl>("Trigger");
 		control.obj = signs;
 		control.gameObject.SetActive(true);
 		Assert.False(signs[0].activeSelf || signs[1].activeSelf);
@@ -202,20 +202,11 @@ public class GameTests : SceneTest
 		Assert.False(go);
 	}
 
-	static WarnLayer Warning(out ProcessGame game)
-	{
-		game = new GameObject("ProcessGame").AddComponent<ProcessGame>();
-		WarnLayer warn = Make<WarnLayer>("WarnLayer");
-		warn.gameObject.AddComponent<Animation>();
-		warn._LocalizeMessage = new GameObject("WarnLabel").AddComponent<UILocalize>();
-		warn.gameObject.SetActive(true);
-		return warn;
-	}
-
 	[Fact]
 	public void WarnLayer_ShowsTheWarningAndHidesWhenTheLevelEnds()
 	{
-		WarnLayer warn = Warning(out ProcessGame game);
+		WarnLayer warn = Scenes.Game();
+		ProcessGame game = ProcessGame.instance;
 		warn.showLayer(WarnType.ParkingError);
 		Assert.Equal("ParkingError", warn._LocalizeMessage.localized);
 		Assert.True(warn.GetComponent<Animation>().isPlaying);
@@ -230,7 +221,8 @@ public class GameTests : SceneTest
 	[Fact]
 	public void WarnLayer_IgnoresWarningsOutsidePlayAndRekeysOnlyOnANewType()
 	{
-		WarnLayer warn = Warning(out ProcessGame game);
+		WarnLayer warn = Scenes.Game();
+		ProcessGame game = ProcessGame.instance;
 		warn.showLayer(WarnType.ParkingError);
 		warn._LocalizeMessage.localized = null;
 		warn.showLayer(WarnType.ParkingError);

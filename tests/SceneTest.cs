@@ -16,14 +16,6 @@ public abstract class SceneTest
 		GameConfig.nIsAntiAliasing = false;
 	}
 
-	// A scene object: inactive while its fields are set, as the engine loads them before Awake.
-	protected static T Make<T>(string name) where T : Component, new()
-	{
-		GameObject go = new GameObject(name);
-		go.SetActive(false);
-		return go.AddComponent<T>();
-	}
-
 	protected static GameObject Child(string name, Transform parent)
 	{
 		GameObject go = new GameObject(name);

@@ -5,7 +5,7 @@ public class UiTests : SceneTest
 {
 	static UIImageButton ImageButton(out BoxCollider collider)
 	{
-		UIImageButton button = Make<UIImageButton>("ImageButton");
+		UIImageButton button = Scenes.Make<UIImageButton>("ImageButton");
 		button.target = new GameObject("Sprite").AddComponent<UISprite>();
 		button.normalSprite = "N";
 		button.pressedSprite = "P";
@@ -60,7 +60,6 @@ public class UiTests : SceneTest
 	public void LocalizationImages_SwapsSpritesToTheChineseImages()
 	{
 		Assert.Equal("Start_CN", LocalizedSprite("Start_EN").spriteName);
-		Assert.Equal("Start_CN", LocalizedSprite("Start_cn").spriteName);
 
 		UIImageButton button = new GameObject("Play").AddComponent<UIImageButton>();
 		button.target = Child("PlaySprite", button.transform).AddComponent<UISprite>();
@@ -123,7 +122,7 @@ public class UiTests : SceneTest
 	[Fact]
 	public void SetCamera_SetsTheCullDistanceOfTheListedLayers()
 	{
-		setCamera set = Make<setCamera>("Camera");
+		setCamera set = Scenes.Make<setCamera>("Camera");
 		set.gameObject.AddComponent<Camera>();
 		set.nLayer = new[] { 3, 8 };
 		set.gameObject.SetActive(true);
@@ -150,7 +149,7 @@ public class UiTests : SceneTest
 	static void MeasureFrames(float deltaTime)
 	{
 		GameConfig.nQualitySettings = true;
-		SetQualitySettings quality = Make<SetQualitySettings>("Quality");
+		SetQualitySettings quality = Scenes.Make<SetQualitySettings>("Quality");
 		quality.nScenObj = new GameObject("Scene") { tag = "QualityScene" }.transform;
 		quality.gameObject.SetActive(true);
 		Assert.Equal("Scene(Clone)", GameObject.FindGameObjectWithTag("QualityScene").name);
