@@ -47,6 +47,13 @@ public class CoverTests : SceneTest
 		Assert.True(source.isPlaying);
 		music.StopMusic();
 		Assert.False(source.isPlaying);
+
+		// Music follows the music setting, whatever the sound setting is.
+		GameSave.instance.sound = false;
+		music.PlayMusic(MusicEnum.Menu);
+		music.PauseMusic();
+		music.ResumeMusic();
+		Assert.True(source.isPlaying);
 	}
 
 	[Fact]

@@ -45,7 +45,7 @@ public class MusicControl : MonoBehaviour {
 	}
 	public void PlayMusic(MusicEnum audioenum)
 	{
-		if(!GameSave.instance.sound)
+		if(!GameSave.instance.music)
 		{
 			_AudioEnum = MusicEnum.Length;
 			return;
@@ -78,7 +78,7 @@ public class MusicControl : MonoBehaviour {
 	public void ResumeMusic()
 	{
 		// Nothing can be resumed without a saved track.
-		if(!GameSave.instance.sound || _AudioEnum == MusicEnum.Length)
+		if(!GameSave.instance.music || _AudioEnum == MusicEnum.Length)
 		{
 			_AudioEnum = MusicEnum.Length;
 			return;
