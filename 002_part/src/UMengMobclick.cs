@@ -81,9 +81,9 @@ public class UMengMobclick : MonoBehaviour {
 
     private string GetConfigParamsForKey(string key)
     {
-        // The first entry with a matching key wins. Later duplicates appended by SetConfigParams
-        // are never read.
-        for (int i = 0; i < arrayList.Count; i++)
+        // The last entry with a matching key wins, so a newer value appended by SetConfigParams
+        // replaces an older one.
+        for (int i = arrayList.Count - 1; i >= 0; i--)
         {
             UmengPlugins data = (UmengPlugins)arrayList[i];
             if (data.nKey.Equals(key))
@@ -114,7 +114,7 @@ public class UMengMobclick : MonoBehaviour {
         UmengPlugins data = new UmengPlugins();
         data.nKey = arrStr[0];
         data.nValue = arrStr[1];
-        // Appended without replacing an earlier entry for the same key.
+        // Appended; a lookup reads the newest entry for a key.
         arrayList.Add(data);
 
         //保存在本地
