@@ -34,6 +34,13 @@ public class UiTests : SceneTest
 		Assert.Equal(Vector3.zero, collider.size);
 		button.isActive = true;
 		Assert.Equal(new Vector3(100, 40, 1), collider.size);
+
+		// Shown again while inactive, it still restores the full collider.
+		button.isActive = false;
+		button.gameObject.SetActive(false);
+		button.gameObject.SetActive(true);
+		button.isActive = true;
+		Assert.Equal(new Vector3(100, 40, 1), collider.size);
 	}
 
 	[Fact]

@@ -42,10 +42,9 @@ public class UIImageButton : MonoBehaviour
 		{
 			boxCollier = this.GetComponent<BoxCollider>();
 		}
-		if(boxCollier)
+		// Restoring clicks reuses this value, so a collider that this button zeroed is not cached.
+		if(boxCollier && !boxCollier.size.Equals(Vector3.zero))
 		{
-			// Cached on every enable, and restoring clicks reuses this value, so it has to be the
-			// full size, not a zeroed one.
 			this.collierSize = boxCollier.size;
 		}
 	}
@@ -110,20 +109,21 @@ public class UIImageButton : MonoBehaviour
 		if(target != null)
 		{
 			target.spriteName = dised ? disabledSprite : normalSprite;
-			if(dised)
+		}
+		if(dised)
+		{
+			if(boxCollier)
 			{
-				if(boxCollier)
-				{
-					boxCollier.size = Vector3.zero;
-				}	
-			}
-			else
+				boxCollier.size = Vector3.zero;
+			}	
+		}
+		else
+		{
+			// An inactive button keeps its zeroed collider.
+			if(boxCollier && this.mActive)
 			{
-				if(boxCollier)
-				{
-					boxCollier.size = this.collierSize;
-				}	
-			}
+				boxCollier.size = this.collierSize;
+			}	
 		}
 	}
 }
