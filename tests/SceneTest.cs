@@ -12,6 +12,7 @@ public abstract class SceneTest
 		PlayerPrefs.DeleteAll();
 		GameSave.instance.loadGameData();
 		Time.timeScale = 1;
+		Application.systemLanguage = SystemLanguage.English;
 		GameConfig.nLevel = 0;
 		GameConfig.nIsAntiAliasing = false;
 	}

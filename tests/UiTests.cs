@@ -64,8 +64,10 @@ public class UiTests : SceneTest
 	}
 
 	[Fact]
-	public void LocalizationImages_SwapsSpritesToTheChineseImages()
+	public void LocalizationImages_SwapsSpritesToTheSystemLanguagesImages()
 	{
+		Assert.Equal("Start_EN", LocalizedSprite("Start_CN").spriteName);
+		Application.systemLanguage = SystemLanguage.Chinese;
 		Assert.Equal("Start_CN", LocalizedSprite("Start_EN").spriteName);
 
 		UIImageButton button = new GameObject("Play").AddComponent<UIImageButton>();
@@ -86,7 +88,7 @@ public class UiTests : SceneTest
 	[Fact]
 	public void LocalizationImages_KeepsANameWithNoSuffix()
 	{
-		Assert.Equal("Logo_CN", LocalizedSprite("Logo").spriteName);
+		Assert.Equal("Logo_EN", LocalizedSprite("Logo").spriteName);
 	}
 
 	[Fact]

@@ -45,7 +45,7 @@ public class LocalizationImages : MonoBehaviour {
 		if (!sprite)
 			return;
 
-		// A name with no language suffix is kept whole, so "Foo" becomes "Foo_CN".
+		// A name with no language suffix is kept whole, so "Foo" becomes "Foo_CN" or "Foo_EN".
 		string fullnameSp = sprite.spriteName;
 		//名字
 		string nameSp = adjustName(fullnameSp);
@@ -148,8 +148,8 @@ public class LocalizationImages : MonoBehaviour {
 	/// <returns></returns>
 	private string getFullName(string name)
 	{
-		// Always "_CN", so English images are swapped to Chinese too.
-		name = name + "_CN";
+		// The same language choice as LanguageText: Chinese images on a Chinese system, else English.
+		name = name + (Application.systemLanguage == SystemLanguage.Chinese ? "_CN" : "_EN");
 		return name;
 	}
 }
