@@ -1,5 +1,7 @@
 using UnityEngine;
-using System.Collections;public struct GameData
+using System.Collections;
+
+public struct GameData
 {
 	public int nStudy;
 	/// <summary>

@@ -1,5 +1,7 @@
 using UnityEngine;
-using System.Collections;public enum SoundEnum
+using System.Collections;
+
+public enum SoundEnum
 {
 	Button,
 	CountDown,
