@@ -7,10 +7,10 @@ public class MusicControl : MonoBehaviour {
 	/// </summary>
 	private AudioSource _MusicSource ;
 	private static MusicControl _instance;//设置自己为静态的instance
-	private AudioClip []_AudioClip = new AudioClip[2];
+	private AudioClip []_AudioClip = new AudioClip[(int)MusicEnum.Length];
 	/// <summary>
-	/// Length means no track is selected. Any other value indexes _AudioClip, which holds only two
-	/// clips.
+	/// Length means no track is selected. Any other value indexes _AudioClip, which holds one clip
+	/// for each track.
 	/// </summary>
 	private MusicEnum _AudioEnum = MusicEnum.Length ;
 	
@@ -40,8 +40,8 @@ public class MusicControl : MonoBehaviour {
 		_MusicSource.playOnAwake = false;//不自动播放	
 		_MusicSource.loop = true; 
 
-		_AudioClip[0] = getAudioClip("Audio/Music/menu");
-		_AudioClip[1] = getAudioClip("Audio/Music/game");
+		_AudioClip[(int)MusicEnum.Menu] = getAudioClip("Audio/Music/menu");
+		_AudioClip[(int)MusicEnum.Game] = getAudioClip("Audio/Music/game");
 	}
 	public void PlayMusic(MusicEnum audioenum)
 	{

@@ -23,10 +23,9 @@ public class SoundControl : MonoBehaviour {
 	}	
 
 	/// <summary>
-	/// Static, so cached clips outlive the instance. Size 10 must exceed every SoundEnum value
-	/// except Length, or indexing throws.
+	/// Static, so cached clips outlive the instance. One slot for each SoundEnum value before Length.
 	/// </summary>
-	private static AudioClip[] _AudioClips = new AudioClip[10];
+	private static AudioClip[] _AudioClips = new AudioClip[(int)SoundEnum.Length];
 	public  void PlaySound(SoundEnum _audio)
 	{
 				Debug.Log ("Sound");
