@@ -5,8 +5,7 @@ public class LightInit : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
             // Ambient light is always set to mid grey, whatever the branch below.
-            Color color = new Color(0.5f, 0.5f, 0.5f, 1.0f);
-            RenderSettings.ambientLight = color;
+            RenderSettings.ambientLight = new Color(0.5f, 0.5f, 0.5f, 1.0f);
         // With nIsShadow this object stays on only when anti-aliasing is on. Without it, the
         // object stays on only when anti-aliasing is off. So exactly one variant is active.
         if (nIsShadow)

@@ -100,8 +100,7 @@ public class MusicControl : MonoBehaviour {
 	
 	private AudioClip getAudioClip(string path)
 	{
-		AudioClip clip = null;
-		clip = Resources.Load(path) as AudioClip;
+		AudioClip clip = Resources.Load(path) as AudioClip;
 		if(clip == null)
 		{
 			Debug.LogError("！！！！！！！！！！！！！！音效位置：" + path + "错误");

@@ -113,8 +113,7 @@ public class SoundControl : MonoBehaviour {
 
 	private AudioClip getAudioClip(string path)
 	{
-		AudioClip clip = null;
-		clip = Resources.Load(path) as AudioClip;
+		AudioClip clip = Resources.Load(path) as AudioClip;
 		if(clip == null)
 		{
 			Debug.LogError("！！！！！！！！！！！！！！音效位置：" + path + "错误");

@@ -160,8 +160,7 @@ public class UMengMobclick : MonoBehaviour {
 	public void onEvent(string eventId, int label)
 	{
 		// For example, 5 becomes the label "5".
-		string str = System.Convert.ToString(label);
-		this.onEvent(eventId, str);
+		this.onEvent(eventId, System.Convert.ToString(label));
 	}
 
     public void onEvent(string eventId, string label)
