@@ -183,9 +183,6 @@ namespace UnityEngine
 		public int pixelHeight;
 		public float aspect;
 		public float[] layerCullDistances = new float[32];
-		// No renderer: points are handed back unchanged.
-		public Vector3 WorldToScreenPoint(Vector3 position) { return position; }
-		public Vector3 ScreenToWorldPoint(Vector3 position) { return position; }
 	}
 
 	public class Collider : Component { }

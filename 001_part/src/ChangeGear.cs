@@ -18,12 +18,6 @@ public class ChangeGear : MonoBehaviour {
 		screenWidth = cam.pixelWidth;
 		screenHeight = cam.pixelHeight;
 		carInput = (ScreentInput)GameObject.FindGameObjectWithTag ("MAIN").GetComponent (typeof(ScreentInput));
-		Vector3  pos = cam.WorldToScreenPoint(transform.position);
-		pos.x= screenWidth*0.6f;
-		pos.y= screenHeight*0.2f;
-		
-		pos =  cam.ScreenToWorldPoint(pos);
-			
 		startPosition = transform.localPosition;
 
 		// Only the button with index 0 starts visible, so just one of the pair shows at a time.
