@@ -4,7 +4,7 @@ public class SetQualitySettings : MonoBehaviour
 {
 
     private float updateInterval = 2;
-    private float ftp = 0.0F;
+    private float fps = 0.0F;
     private float accum = 0.0F;
     private float frames = 0;
     private float timeleft = 0.0f;
@@ -47,7 +47,7 @@ public class SetQualitySettings : MonoBehaviour
         // frames gives 50.
         if (timeleft <= 0.0)
         {
-            ftp = accum / frames;
+            fps = accum / frames;
             timeleft = updateInterval;
             accum = 0.0f;
             frames = 0;
@@ -56,7 +56,7 @@ public class SetQualitySettings : MonoBehaviour
             // setting is applied only off Android.
             if (Application.platform == RuntimePlatform.Android)
             {
-                if (ftp > 48)
+                if (fps > 48)
                 {
                     GameConfig.nIsAntiAliasing = true;
                 }
@@ -67,7 +67,7 @@ public class SetQualitySettings : MonoBehaviour
             }
             else
             {
-                if (ftp > 28)
+                if (fps > 28)
                 {
                     QualitySettings.antiAliasing = 2;
                     GameConfig.nIsAntiAliasing = true;
@@ -77,7 +77,7 @@ public class SetQualitySettings : MonoBehaviour
                     GameConfig.nIsAntiAliasing = false;
                 }
             }
-            Debug.Log("~~~~~~~~~~ftp:" + ftp);
+            Debug.Log("~~~~~~~~~~fps:" + fps);
             // Clearing the flag means the measurement runs only once.
             GameConfig.nQualitySettings = false;
         }

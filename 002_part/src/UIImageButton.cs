@@ -11,8 +11,8 @@ public class UIImageButton : MonoBehaviour
 	public string disabledSprite;
 	public bool mDisable;
 	public bool mActive = true;
-	private Vector3 collierSize;
-	private BoxCollider boxCollier;
+	private Vector3 colliderSize;
+	private BoxCollider boxCollider;
 	public bool isDisable
 	{
 		get{ return mDisable;}
@@ -38,14 +38,14 @@ public class UIImageButton : MonoBehaviour
 				target.spriteName = normalSprite;	
 			}
 		}
-		if(boxCollier == null)
+		if(boxCollider == null)
 		{
-			boxCollier = this.GetComponent<BoxCollider>();
+			boxCollider = this.GetComponent<BoxCollider>();
 		}
 		// Restoring clicks reuses this value, so a collider that this button zeroed is not cached.
-		if(boxCollier && !boxCollier.size.Equals(Vector3.zero))
+		if(boxCollider && !boxCollider.size.Equals(Vector3.zero))
 		{
-			this.collierSize = boxCollier.size;
+			this.colliderSize = boxCollider.size;
 		}
 	}
 
@@ -79,25 +79,25 @@ public class UIImageButton : MonoBehaviour
 		// active.
 		if(this.mDisable)
 		{
-			if(boxCollier)
+			if(boxCollider)
 			{
-				boxCollier.size = Vector3.zero;
+				boxCollider.size = Vector3.zero;
 			}	
 		}
 		else
 		{
 			if(this.mActive)
 			{
-				if(boxCollier)
+				if(boxCollider)
 				{
-					boxCollier.size = this.collierSize;
+					boxCollider.size = this.colliderSize;
 				}	
 			}	
 			else
 			{
-				if(boxCollier)
+				if(boxCollider)
 				{
-					boxCollier.size = Vector3.zero;
+					boxCollider.size = Vector3.zero;
 				}	
 			}
 		}
@@ -112,17 +112,17 @@ public class UIImageButton : MonoBehaviour
 		}
 		if(dised)
 		{
-			if(boxCollier)
+			if(boxCollider)
 			{
-				boxCollier.size = Vector3.zero;
+				boxCollider.size = Vector3.zero;
 			}	
 		}
 		else
 		{
 			// An inactive button keeps its zeroed collider.
-			if(boxCollier && this.mActive)
+			if(boxCollider && this.mActive)
 			{
-				boxCollier.size = this.collierSize;
+				boxCollider.size = this.colliderSize;
 			}	
 		}
 	}
