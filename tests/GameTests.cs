@@ -20,7 +20,7 @@ public class GameTests : SceneTest
 	public void ChangeGear_SwapsButtonsAndGears()
 	{
 		GameObject cam = new GameObject("ControlCamera") { tag = "ControlCamera" };
-		cam.AddComponent<Camera>().pixelWidth = 800;
+		cam.AddComponent<Camera>();
 		GameObject main = new GameObject("MAIN") { tag = "MAIN" };
 		ScreentInput input = main.AddComponent<ScreentInput>();
 		ChangeGear forward = new GameObject("GearForward").AddComponent<ChangeGear>();

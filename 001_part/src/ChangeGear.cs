@@ -9,14 +9,10 @@ public class ChangeGear : MonoBehaviour {
 	public Drivetrain drivetrain;
 
 	Camera cam;
-	float screenWidth;
-	float screenHeight;
 	Vector3 startPosition;
 	
 	void Start () {
 		cam = GameObject.FindGameObjectWithTag ("ControlCamera").GetComponent<Camera> ();
-		screenWidth = cam.pixelWidth;
-		screenHeight = cam.pixelHeight;
 		carInput = (ScreentInput)GameObject.FindGameObjectWithTag ("MAIN").GetComponent (typeof(ScreentInput));
 		startPosition = transform.localPosition;
 
